@@ -1,0 +1,1 @@
+http://www.studio.example/banners/KeeperHero.jpg|market://details?id=com.studio.keeperHero|1
