@@ -53,7 +53,7 @@ static float Number(string word) => float.Parse(word, CultureInfo.InvariantCultu
 
 static string Fraction(float value, int of) => (value / of).ToString("0.###", CultureInfo.InvariantCulture);
 
-static string Decimal(float value) => value.ToString("0.###", CultureInfo.InvariantCulture);
+static string Rounded(float value) => value.ToString("0.###", CultureInfo.InvariantCulture);
 
 static void Show()
 {
@@ -73,7 +73,7 @@ static void Show()
         if (picture.texture == null && inset.Equals(default(Rect))) continue;
         Color color = picture.color;
         Console.WriteLine($"texture {gameObject.name} {picture.texture?.name ?? "-"} "
-            + string.Join(",", new[] { color.r, color.g, color.b, color.a }.Select(Decimal)) + " "
+            + string.Join(",", new[] { color.r, color.g, color.b, color.a }.Select(Rounded)) + " "
             + $"{Fraction(inset.x, Screen.width)},{Fraction(inset.y, Screen.height)},{Fraction(inset.width, Screen.width)},{Fraction(inset.height, Screen.height)}");
     }
 }
