@@ -62,10 +62,10 @@ public class controlUnit2 : MonoBehaviour {
             }
         }
         
-        // At kicks 10, 20 and 30 a level score clears every dot to white and starts a new row.
+        // At every tenth kick a level score clears every dot to white and starts a new row.
         // once stops this from repeating on every frame of the same kick, and reset clears it for
         // the next kick.
-        if (sutul == 10 || sutul == 20 || sutul == 30) 
+        if (sutul > 0 && sutul % 10 == 0) 
         if (myPoints == oppPoints) if (once==false)
         {
             for (int j = 0; j <= bulina.Length - 1; j++)
@@ -170,8 +170,8 @@ public class controlUnit2 : MonoBehaviour {
             // diff is 10 and kick 10 lights dot 0.
             bulina[sutul-diff].guiTexture.color = Color.green;
             
-            // Even kicks credit oppPoints and odd kicks credit myPoints. The same parity picks the
-            // shooter's suit in Update.
+            // Even kicks, the first player's, credit oppPoints and odd kicks, the second player's,
+            // credit myPoints. The same parity picks the shooter's suit in Update.
             if (sutul % 2 == 0) oppPoints = oppPoints + 1;
             else myPoints = myPoints + 1;
 
@@ -309,19 +309,19 @@ public class controlUnit2 : MonoBehaviour {
 
     public void reset()
     {
-        // The check runs before sutul is incremented, so it ends the game after the 10th, 20th or
-        // 30th kick. A level score falls through and play continues.
-        if (sutul == 9 || sutul == 19 || sutul == 29) 
+        // The check runs before sutul is incremented, so it ends the game after every 10th kick.
+        // A level score falls through and play continues.
+        if (sutul % 10 == 9) 
             if (myPoints > oppPoints)
             {
-                PlayerPrefs.SetString("winner","player1");
+                PlayerPrefs.SetString("winner","player2");
                 PlayerPrefs.SetInt("puncte1", myPoints);
                 PlayerPrefs.SetInt("puncte2", oppPoints);
                 Application.LoadLevel("afterGame");
             }
             else if (myPoints < oppPoints)
             {
-                PlayerPrefs.SetString("winner","player2");
+                PlayerPrefs.SetString("winner","player1");
                 PlayerPrefs.SetInt("puncte1", myPoints);
                 PlayerPrefs.SetInt("puncte2", oppPoints);
                 Application.LoadLevel("afterGame");

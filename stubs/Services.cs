@@ -23,6 +23,7 @@ namespace UnityEngine
         public static bool HasKey(string key) => values.ContainsKey(key);
         public static int GetInt(string key) => values.TryGetValue(key, out object value) && value is int number ? number : 0;
         public static void SetInt(string key, int value) => values[key] = value;
+        public static string GetString(string key) => values.TryGetValue(key, out object value) && value is string text ? text : "";
         public static void SetString(string key, string value) => values[key] = value;
         public static void DeleteKey(string key) => values.Remove(key);
         public static void Save() { }

@@ -129,9 +129,9 @@ public class GameTests
     }
 
     [Theory]
-    [InlineData(0, 0, 1, "Brazil 1 - 0 Argentina \n \n \nPlayer1 won the game!")]
-    [InlineData(1, 1, 0, "Brazil 0 - 1 Argentina \n \n \nPlayer2 won the game!")]
-    public void LeaderAfterTenKicksEndsTheGame(int scoringKick, int puncte1, int puncte2, string line)
+    [InlineData(0, 0, 1, "player1", "Brazil 1 - 0 Argentina \n \n \nPlayer1 won the game!")]
+    [InlineData(1, 1, 0, "player2", "Brazil 0 - 1 Argentina \n \n \nPlayer2 won the game!")]
+    public void LeaderAfterTenKicksEndsTheGame(int scoringKick, int puncte1, int puncte2, string winner, string line)
     {
         Load("game");
         PlayerPrefs.SetInt("poz1", 4);
@@ -141,15 +141,18 @@ public class GameTests
         Frame();
         Assert.Equal("afterGame", Level);
         Assert.Equal((puncte1, puncte2), (PlayerPrefs.GetInt("puncte1"), PlayerPrefs.GetInt("puncte2")));
+        Assert.Equal(winner, PlayerPrefs.GetString("winner"));
         Frame();
         Assert.EndsWith(line, Host.Drawn[4].label);
     }
 
-    [Fact]
-    public void LevelScoreAfterTenKicksWhitensTheDotsAndGoesOn()
+    [Theory]
+    [InlineData(10)]
+    [InlineData(40)]
+    public void LevelScoreAfterEveryTenKicksWhitensTheDotsAndGoesOn(int kicks)
     {
         Start("game");
-        for (int kick = 0; kick < 10; kick++) Kick(false);
+        for (int kick = 0; kick < kicks; kick++) Kick(false);
         Frame();
         Assert.Equal("game", Level);
         for (int dot = 0; dot < 10; dot++) Assert.Equal(Color.white, Dot(dot));
