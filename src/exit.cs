@@ -32,6 +32,7 @@ public class exit : MonoBehaviour {
 		myText = guiwww.text;
 		start = 0;
 		end = myText.IndexOf("|");
+		if (end < 0) yield break;
 		imageLink = myText.Substring(start,end);
 		myText = myText.Substring(end+1);
 		
@@ -39,6 +40,7 @@ public class exit : MonoBehaviour {
 		yield return guiwwwimag;
 		start = 0;
 		end = myText.IndexOf("|");
+		if (end < 0) yield break;
 		adLink = myText.Substring(start,end);
 		myText = myText.Substring(end+1);
 		

@@ -105,7 +105,8 @@ public class icon : MonoBehaviour {
 				if (ran<5) ran++; else ran = 0;
 				curIcon = ab[ran];
 				curBigImage = bigImage[ran];
-				numejoc = bigImageLink[ran].Substring(bigImageLink[ran].LastIndexOf("/")+1,bigImageLink[ran].LastIndexOf(".jpg")-bigImageLink[ran].LastIndexOf("/")-1);
+				if (!string.IsNullOrEmpty(bigImageLink[ran]))
+					numejoc = bigImageLink[ran].Substring(bigImageLink[ran].LastIndexOf("/")+1,bigImageLink[ran].LastIndexOf(".jpg")-bigImageLink[ran].LastIndexOf("/")-1);
 			}
 			
 			if (!string.IsNullOrEmpty (imageLink [ran])) {
