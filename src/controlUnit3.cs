@@ -31,25 +31,21 @@ public class controlUnit3 : MonoBehaviour {
 	
 	
 	void  Main (){
-		int lol = Screen.width;
-		Rect lol2 = GameObject.Find("background1").guiTexture.pixelInset;
-		lol2.width = lol;
-		GameObject.Find("background1").guiTexture.pixelInset = lol2;
+		Rect inset = GameObject.Find("background1").guiTexture.pixelInset;
+		inset.width = Screen.width;
+		GameObject.Find("background1").guiTexture.pixelInset = inset;
 		
-		int lol3 = Screen.height;
-		Rect lol4 = GameObject.Find("background1").guiTexture.pixelInset;
-		lol4.height = lol3;
-		GameObject.Find("background1").guiTexture.pixelInset = lol4;
+		inset = GameObject.Find("background1").guiTexture.pixelInset;
+		inset.height = Screen.height;
+		GameObject.Find("background1").guiTexture.pixelInset = inset;
 		
-		int lol5 = 0;
-		Rect lol6 = GameObject.Find("background1").guiTexture.pixelInset;
-		lol6.y = lol5;
-		GameObject.Find("background1").guiTexture.pixelInset = lol6;
+		inset = GameObject.Find("background1").guiTexture.pixelInset;
+		inset.y = 0;
+		GameObject.Find("background1").guiTexture.pixelInset = inset;
 		
-		int lol7 = 0;
-		Rect lol8 = GameObject.Find("background1").guiTexture.pixelInset;
-		lol8.x = lol7;
-		GameObject.Find("background1").guiTexture.pixelInset = lol8;
+		inset = GameObject.Find("background1").guiTexture.pixelInset;
+		inset.x = 0;
+		GameObject.Find("background1").guiTexture.pixelInset = inset;
 		
 		if (PlayerPrefs.GetInt("puncte1") >= PlayerPrefs.GetInt("puncte2")) {
 			state = "Player2 won the game!";

@@ -100,15 +100,13 @@ public class exit : MonoBehaviour {
 				GUI.skin.box.stretchWidth = true;
 				GUI.skin.box.stretchHeight = true;
 				
-				int lol5 = 0;
-				Vector2 lol6 = GUI.skin.box.contentOffset;
-				lol6.x = lol5;
-				GUI.skin.box.contentOffset = lol6;
+				Vector2 offset = GUI.skin.box.contentOffset;
+				offset.x = 0;
+				GUI.skin.box.contentOffset = offset;
 				
-				int lol7 = 0;
-				Vector2 lol8 = GUI.skin.box.contentOffset;
-				lol8.y = lol7;
-				GUI.skin.box.contentOffset = lol8;
+				offset = GUI.skin.box.contentOffset;
+				offset.y = 0;
+				GUI.skin.box.contentOffset = offset;
 				
 				GUI.skin.box.padding.top = 0;
 				GUI.skin.box.padding.bottom = 0;
@@ -120,15 +118,13 @@ public class exit : MonoBehaviour {
 				GUI.skin.button.padding.left = 0;
 				GUI.skin.button.padding.right = 0;
 				
-				int lol = 0;
-				Vector2 lol2 = GUI.skin.button.contentOffset;
-				lol2.x = lol;
-				GUI.skin.button.contentOffset = lol2;
+				offset = GUI.skin.button.contentOffset;
+				offset.x = 0;
+				GUI.skin.button.contentOffset = offset;
 				
-				int lol3 = 0;
-				Vector2 lol4 = GUI.skin.button.contentOffset;
-				lol4.y = lol3;
-				GUI.skin.button.contentOffset = lol4;
+				offset = GUI.skin.button.contentOffset;
+				offset.y = 0;
+				GUI.skin.button.contentOffset = offset;
 				
 				GUI.skin.button.alignment = TextAnchor.UpperCenter;
 				
