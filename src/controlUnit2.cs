@@ -175,18 +175,15 @@ public class controlUnit2 : MonoBehaviour {
             if (sutul % 2 == 0) oppPoints = oppPoints + 1;
             else myPoints = myPoints + 1;
 
-            // Concatenating a null string with the int just yields the digits.
-            GameObject.Find("myScore").guiText.text = ((string)(null)) + myPoints;
-            GameObject.Find("oppScore").guiText.text = ((string)(null)) + oppPoints;
+            GameObject.Find("myScore").guiText.text = "" + myPoints;
+            GameObject.Find("oppScore").guiText.text = "" + oppPoints;
             gata = false;
             timer = true;
 
-            float valoare = 0;
-            
             // The ball's height is zeroed as soon as the result is known, so a later flight step
             // starts low.
             Vector3 v = GameObject.Find("ball").transform.position;
-            v.y = valoare;
+            v.y = 0;
             GameObject.Find("ball").transform.position = v;
         }
         else if (col.gameObject.name == "miss")
@@ -199,9 +196,8 @@ public class controlUnit2 : MonoBehaviour {
              gata=false;
              timer = true;
             
-            float valoare = 0;
             Vector3 v = GameObject.Find("ball").transform.position;
-            v.y = valoare;
+            v.y = 0;
             GameObject.Find("ball").transform.position = v;
             
         }
@@ -217,10 +213,8 @@ public class controlUnit2 : MonoBehaviour {
         // The keeper's dive depth depends on the random animation index: 0 gives about 4.013, 1
         // gives about 1.348 and 5 gives about -0.429. animatia has to stay at 0 or above, because
         // -1 would divide by zero.
-        float valoare100 = -1.317406f + 5.33f / (animatia + 1);
-        
         Vector3 v = GameObject.Find("keeper").transform.position;
-        v.z = valoare100;
+        v.z = -1.317406f + 5.33f / (animatia + 1);
         GameObject.Find("keeper").transform.position = v;
         if (odata == false)
         {
