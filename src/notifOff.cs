@@ -47,7 +47,7 @@ public class notifOff : MonoBehaviour {
 		if (GUI.Button(new Rect(Screen.width*0.12f,Screen.height*pos+Screen.height*0.08f,Screen.width*0.15f,Screen.height*0.1f),close)) options = false;
 
 		if (GUI.Button(new Rect(Screen.width*0.12f,Screen.height*pos, Screen.width*0.15f, Screen.height*0.1f), notify)) {
-			WWW ws = new WWW("http://www.studio.example/gcm-unregister.php?device_id="+deviceID+"&game="+applicationID);
+			new WWW("http://www.studio.example/gcm-unregister.php?device_id="+deviceID+"&game="+applicationID);
 			options = false;
 		}
 	}
