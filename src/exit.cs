@@ -27,17 +27,17 @@ public class exit : MonoBehaviour {
 			AdMobAndroid.init ("YOUR_ADMOB_APP_ID");
 			AdMobAndroid.requestInterstital ("YOUR_ADMOB_INTERSTITIAL_ID");
 		}
-		WWW guiwww = new WWW(website);
-		yield return guiwww;
-		myText = guiwww.text;
+		WWW reply = new WWW(website);
+		yield return reply;
+		myText = reply.text;
 		start = 0;
 		end = myText.IndexOf("|");
 		if (end < 0) yield break;
 		imageLink = myText.Substring(start,end);
 		myText = myText.Substring(end+1);
 		
-		WWW guiwwwimag = new WWW(imageLink);
-		yield return guiwwwimag;
+		WWW banner = new WWW(imageLink);
+		yield return banner;
 		start = 0;
 		end = myText.IndexOf("|");
 		if (end < 0) yield break;
@@ -46,7 +46,7 @@ public class exit : MonoBehaviour {
 		
 		numejoc = imageLink.Substring(imageLink.LastIndexOf("/")+1,imageLink.LastIndexOf(".jpg")-imageLink.LastIndexOf("/")-1);
 		showLink = myText;
-		imagine = guiwwwimag.texture;
+		imagine = banner.texture;
 	}
 	
 	void  Update (){

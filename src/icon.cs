@@ -137,10 +137,10 @@ public class icon : MonoBehaviour {
 	}
 	
 	IEnumerator  GetData (){
-		WWW guiwww = new WWW("http://studio.example/ads-full.php?market_id=com.studio.worldCup2014&platform=unity");
-		yield return guiwww;
+		WWW reply = new WWW("http://studio.example/ads-full.php?market_id=com.studio.worldCup2014&platform=unity");
+		yield return reply;
 		
-		string myText = guiwww.text+"|";
+		string myText = reply.text+"|";
 		
 		for (int i=0; i<=5; i++){
 			imageLink[i] = myText.Substring(0,myText.IndexOf("|"));
